@@ -1,0 +1,13 @@
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+public enum FlurryAdPlacement
+{
+	TopLeft,
+	TopCenter,
+	TopRight,
+	Centered,
+	BottomLeft,
+	BottomCenter,
+	BottomRight
+}

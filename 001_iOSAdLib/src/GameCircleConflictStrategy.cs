@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+public enum GameCircleConflictStrategy
+{
+	AUTO_RESOLVE_TO_CLOUD,
+	PLAYER_SELECT,
+	AUTO_RESOLVE_TO_IGNORE
+}

@@ -1,0 +1,10 @@
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+public enum GameCircleLeaderboardScope
+{
+	FriendsAllTime,
+	GlobalAllTime,
+	GlobalDay,
+	GlobalWeek
+}
