@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PowerupManager : MonoBehaviour {
+
+	public enum PowerupType {Mount}
+}
