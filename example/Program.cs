@@ -95,7 +95,7 @@ class Program {
 		RingGroup group = ringObject.AddComponent<RingGroup>();
 		group.rings = new List<Ring> {ring};
 		group.on = true;
-		ringObject.AddComponent<RingRotate>().rings = new List<Transform> {ring.transform};
+		ringObject.AddComponent<RingRotate>();
 		for (int frame = 1; frame <= 3; frame++) {
 			Engine.PlayFrame(0.5f);
 			Console.WriteLine("After frame " + frame + " of 0.5s the ring has turned " + Math.Round(Quaternion.Angle(Quaternion.identity, ring.transform.localRotation)) + " degrees");

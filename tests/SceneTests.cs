@@ -52,7 +52,7 @@ public class SceneTests : GameTest {
 		group.rings = new List<Ring> {ring};
 		group.on = on;
 		RingRotate rotate = scene.AddComponent<RingRotate>();
-		rotate.rings = new List<Transform> {ring.transform};
+		rotate.rings = new List<Transform>();
 		Engine.PlayFrame(0.25f);
 		Engine.PlayFrame(0.25f);
 		return rotate;

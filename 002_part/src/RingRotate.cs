@@ -41,7 +41,7 @@ public class RingRotate : MonoBehaviour
 			{
 				// Multiplying on the right spins each ring about its own up axis, 100 degrees per
 				// second.
-				rings[i].localRotation = rings[i].localRotation * rotateAmt;
+				ringGroup.rings[i].transform.localRotation = ringGroup.rings[i].transform.localRotation * rotateAmt;
 			}
 		}
 	}
