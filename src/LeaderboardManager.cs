@@ -84,8 +84,7 @@ public class LeaderboardManager : MonoBehaviour {
 				lastFriendScoreToBeat = scoreRecord;
 
 				if(scoreToName.ContainsKey(scoreRecord)){
-					var resultStr = scoreToName[scoreRecord];
-					return resultStr;
+					return scoreToName[scoreRecord];
 				}
 
 				return null;
